@@ -1,0 +1,14 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class Play : MonoBehaviour
+{
+
+    /// <summary>
+    /// Loads by name, so "Game" must be in the build's scene list.
+    /// </summary>
+    public void PlayGame() {
+        SceneManager.LoadScene("Game");
+    }
+
+}
