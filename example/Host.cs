@@ -5,7 +5,6 @@ using UnityEngine.UI;
 
 public static class Host
 {
-    // Sets fields, private ones too, as the engine's scene loading does.
     private static void Set(object target, params (string field, object value)[] fields)
     {
         foreach (var (field, value) in fields)
@@ -19,11 +18,11 @@ public static class Host
         return field;
     }
 
-    public static GameObject Paddle<T>(KeyCode left = KeyCode.A, KeyCode right = KeyCode.D) where T : MonoBehaviour, new()
+    public static GameObject Paddle<T>() where T : MonoBehaviour, new()
     {
         var paddle = new GameObject();
         paddle.AddComponent<Rigidbody>();
-        Set(paddle.AddComponent<T>(), ("v3", new Vector3(1, 0, 0)), ("keyLeft", left), ("keyRight", right),
+        Set(paddle.AddComponent<T>(), ("v3", new Vector3(1, 0, 0)), ("keyLeft", KeyCode.A), ("keyRight", KeyCode.D),
             ("Tag", "Ball"), ("Tag1", "Wall"), ("effect", paddle.AddComponent<ParticleSystem>()));
         return paddle;
     }
@@ -38,7 +37,7 @@ public static class Host
 
     public static GameObject Ball()
     {
-        var ball = new GameObject { tag = "Ball" };
+        var ball = new GameObject();
         Set(ball.AddComponent<RestartOnCollision>(), ("strTag", "Goal1"), ("strTwoTag", "Goal2"));
         return ball;
     }

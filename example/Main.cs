@@ -19,10 +19,10 @@ menu.gameObject.AddComponent<Play>().PlayGame();
 menu.gameObject.AddComponent<BackButton>().GoBack();
 menu.PlayGame();
 
-var paddles = new[] { Paddle<Player1Control>(), Paddle<Player2Control>(KeyCode.LeftArrow, KeyCode.RightArrow) };
+var paddles = new[] { Paddle<Player1Control>(), Paddle<Player2Control>() };
 var sound = paddles[0].GetComponent<Player1Control>().sound = paddles[0].AddComponent<AudioSource>();
 var ball = Ball();
-Input.held.UnionWith(new[] { KeyCode.D, KeyCode.LeftArrow });
+Input.held.Add(KeyCode.D);
 foreach (var paddle in paddles)
 {
     paddle.SendMessage("FixedUpdate");

@@ -48,7 +48,7 @@ namespace UnityEngine
         public static Vector3 operator -(Vector3 a, Vector3 b) => new(a.x - b.x, a.y - b.y, a.z - b.z);
     }
 
-    public enum KeyCode { A = 97, D = 100, RightArrow = 275, LeftArrow = 276 }
+    public enum KeyCode { A = 97, D = 100 }
 
     public static class Input
     {
@@ -70,7 +70,6 @@ namespace UnityEngine
 
     public static class GUI
     {
-        // Standard output is the stand-in's screen.
         public static void Box(Rect position, string text) => Console.WriteLine($"Box at ({position.x}, {position.y}): {text}");
     }
 
