@@ -8,6 +8,7 @@ public class Play : MonoBehaviour
     /// Loads by name, so "Game" must be in the build's scene list.
     /// </summary>
     public void PlayGame() {
+        Player1ScoreBoard.Score = Player2ScoreBoard.Score1 = 0;
         SceneManager.LoadScene("Game");
     }
 

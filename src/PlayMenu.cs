@@ -5,6 +5,7 @@ public class PlayMenu : MonoBehaviour
 {
 
     public void PlayGame() {
+        Player1ScoreBoard.Score = Player2ScoreBoard.Score1 = 0;
         SceneManager.LoadScene("Game");
     }
 

@@ -15,16 +15,21 @@ public class GameTests
         var menu = new GameObject().AddComponent<PlayMenu>();
         menu.HowGame();
         Assert.Equal("HowToPlay", Active);
-        menu.gameObject.AddComponent<Play>().PlayGame();
-        Assert.Equal("Game", Active);
+        AssertNewGame(menu.gameObject.AddComponent<Play>().PlayGame);
         menu.gameObject.AddComponent<BackButton>().GoBack();
         Assert.Equal("Menu", Active);
-        menu.PlayGame();
-        Assert.Equal("Game", Active);
+        AssertNewGame(menu.PlayGame);
         var quit = false;
         Application.quitting += () => quit = true;
         menu.QuitGame();
         Assert.True(quit);
+    }
+
+    private static void AssertNewGame(Action play)
+    {
+        Player1ScoreBoard.Score = Player2ScoreBoard.Score1 = 1;
+        play();
+        Assert.Equal(("Game", 0, 0), (Active, Player1ScoreBoard.Score, Player2ScoreBoard.Score1));
     }
 
     [Fact]
